@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace VelreTec
+{
+    public partial class App : Application
+    {
+    }
+}
