@@ -190,7 +190,7 @@ namespace VelreTec
             try
             {
                 // Параметры POST
-                string DatasourceURL = "http://verses-download.example/index.php";
+                string DatasourceURL = Properties.Settings.Default.DatasourceURL;
                 string DatasourcePostData = "download=1&language=" + languageID.ToString();
                 
                 // Ответ 

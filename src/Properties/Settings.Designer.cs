@@ -33,5 +33,13 @@ namespace VelreTec.Properties {
                 this["VisibleLang"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://verses-download.example/index.php")]
+        public string DatasourceURL {
+            get {
+                return ((string)(this["DatasourceURL"]));
+            }
+        }
     }
 }
