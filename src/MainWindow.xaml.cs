@@ -468,6 +468,11 @@ namespace VelreTec
 
         private void BookListBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            if (BookListBox.SelectedIndex < 0)
+            {
+                BookListBox.SelectedIndex = CurrentBook - 1;
+                return;
+            }
             CurrentBook = BookListBox.SelectedIndex + 1;
             if (Chapters.Count > 0)
             {
