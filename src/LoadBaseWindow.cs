@@ -12,16 +12,16 @@ namespace VelreTec
 {
     public partial class LoadBaseWindow : Window
     {
-        public Thread trd;
-        public Thread trd2;
+        public Thread LoadDataThread;
+        public Thread FinalLoadDataThread;
         public bool IsLoadComplete;
         public static SQLiteConnection connection;
 
         public LoadBaseWindow()
         {
             InitializeComponent();
-            trd = new Thread(LoadDataAsync);
-            trd2 = new Thread(FinalLoadData);
+            LoadDataThread = new Thread(LoadDataAsync);
+            FinalLoadDataThread = new Thread(FinalLoadData);
             this.Title = "Загрузка базы";
             connection = new SQLiteConnection("Data Source=" + MainWindow.DatabaseFullPath + ";");
         }
@@ -53,10 +53,10 @@ namespace VelreTec
 
                     foreach (String c in CreateSQL)
                     {
-                        using (SQLiteCommand CMD2 = connection.CreateCommand())
+                        using (SQLiteCommand cmd = connection.CreateCommand())
                         {
-                            CMD2.CommandText = c;
-                            CMD2.ExecuteNonQuery();
+                            cmd.CommandText = c;
+                            cmd.ExecuteNonQuery();
                         }
                     }
 
@@ -66,7 +66,7 @@ namespace VelreTec
                     {
                         foreach (DataRow d in LoadDataSet.Tables["languagetitles"].Rows)
                         {
-                            using (SQLiteCommand CMD3 = connection.CreateCommand())
+                            using (SQLiteCommand cmd = connection.CreateCommand())
                             {
                                 Int32 source = Convert.ToInt32(d["source"]);
 
@@ -75,13 +75,13 @@ namespace VelreTec
                                     LanguagesCount = source;
                                 }
 
-                                CMD3.CommandText = "INSERT INTO [languagetitles] ([source], [language], [languagetitle], [sort], [description]) VALUES (?, ?, ?, ?, ?)";
-                                CMD3.Parameters.Add(new SQLiteParameter(DbType.Int32) { Value = source });
-                                CMD3.Parameters.Add(new SQLiteParameter(DbType.String) { Value = d["language"].ToString() });
-                                CMD3.Parameters.Add(new SQLiteParameter(DbType.String) { Value = d["languagetitle"].ToString() });
-                                CMD3.Parameters.Add(new SQLiteParameter(DbType.Int32) { Value = Convert.ToInt32(d["sort"]) });
-                                CMD3.Parameters.Add(new SQLiteParameter(DbType.String) { Value = d["description"].ToString() });
-                                CMD3.ExecuteNonQuery();
+                                cmd.CommandText = "INSERT INTO [languagetitles] ([source], [language], [languagetitle], [sort], [description]) VALUES (?, ?, ?, ?, ?)";
+                                cmd.Parameters.Add(new SQLiteParameter(DbType.Int32) { Value = source });
+                                cmd.Parameters.Add(new SQLiteParameter(DbType.String) { Value = d["language"].ToString() });
+                                cmd.Parameters.Add(new SQLiteParameter(DbType.String) { Value = d["languagetitle"].ToString() });
+                                cmd.Parameters.Add(new SQLiteParameter(DbType.Int32) { Value = Convert.ToInt32(d["sort"]) });
+                                cmd.Parameters.Add(new SQLiteParameter(DbType.String) { Value = d["description"].ToString() });
+                                cmd.ExecuteNonQuery();
                             }
 
                         }
@@ -104,9 +104,8 @@ namespace VelreTec
 
                 SetProgressMode(false);
                 SetProgressValue(0);
-                double tmp = LanguagesCount * 66;
-                double tmp2 = 100 / tmp;
-                double procent;
+                double percentPerBook = 100.0 / (LanguagesCount * 66);
+                double percent;
                 for (languageID = 1; languageID <= LanguagesCount; languageID++)
                 {
                     LoadDataSet = XMLDataSet(languageID);
@@ -116,23 +115,23 @@ namespace VelreTec
                         {
                             foreach (DataRow d in LoadDataSet.Tables["verses"].Rows)
                             {
-                                using (SQLiteCommand CMD3 = connection.CreateCommand())
+                                using (SQLiteCommand cmd = connection.CreateCommand())
                                 {
                                     VerseNumber = Convert.ToInt32(d["verse"]);
                                     BookNumber = Convert.ToInt32(d["book"]);
                                     ChapterNumber = Convert.ToInt32(d["chapter"]);
-                                    CMD3.CommandText = "INSERT INTO [verses] ([language], [book], [chapter], [verse], [text]) VALUES (? ,?, ?, ?, ?);";
-                                    CMD3.Parameters.Add(new SQLiteParameter(DbType.Int32) { Value = languageID });
-                                    CMD3.Parameters.Add(new SQLiteParameter(DbType.Int32) { Value = BookNumber });
-                                    CMD3.Parameters.Add(new SQLiteParameter(DbType.Int32) { Value = ChapterNumber });
-                                    CMD3.Parameters.Add(new SQLiteParameter(DbType.Int32) { Value = VerseNumber });
-                                    CMD3.Parameters.Add(new SQLiteParameter(DbType.String) { Value = d["text"].ToString() });
-                                    CMD3.ExecuteNonQuery();
+                                    cmd.CommandText = "INSERT INTO [verses] ([language], [book], [chapter], [verse], [text]) VALUES (? ,?, ?, ?, ?);";
+                                    cmd.Parameters.Add(new SQLiteParameter(DbType.Int32) { Value = languageID });
+                                    cmd.Parameters.Add(new SQLiteParameter(DbType.Int32) { Value = BookNumber });
+                                    cmd.Parameters.Add(new SQLiteParameter(DbType.Int32) { Value = ChapterNumber });
+                                    cmd.Parameters.Add(new SQLiteParameter(DbType.Int32) { Value = VerseNumber });
+                                    cmd.Parameters.Add(new SQLiteParameter(DbType.String) { Value = d["text"].ToString() });
+                                    cmd.ExecuteNonQuery();
 
-                                    procent = ((Convert.ToDouble(languageID) - 1) * 66 + Convert.ToDouble(BookNumber)) * tmp2;
+                                    percent = ((languageID - 1) * 66 + BookNumber) * percentPerBook;
                                     string msg = "Пишем: Текст " + languageID.ToString() + "; Книга " + BookNumber.ToString() + "; Глава " + ChapterNumber.ToString() + "; Стих " + VerseNumber.ToString() + "; ";
-                                    SetIndicator(msg + " " + Math.Round(procent, 0).ToString() + "%");
-                                    SetProgressValue(procent);
+                                    SetIndicator(msg + " " + Math.Round(percent, 0).ToString() + "%");
+                                    SetProgressValue(percent);
                                 }
                             }
                         }
@@ -162,10 +161,10 @@ namespace VelreTec
 
                 foreach (String c in CreateIndexSQL)
                 {
-                    using (SQLiteCommand CMD4 = connection.CreateCommand())
+                    using (SQLiteCommand cmd = connection.CreateCommand())
                     {
-                        CMD4.CommandText = c;
-                        CMD4.ExecuteNonQuery();
+                        cmd.CommandText = c;
+                        cmd.ExecuteNonQuery();
                     }
                 }
 
@@ -178,7 +177,7 @@ namespace VelreTec
             }
             catch (Exception ex)
             {
-                SetIndicator("Ошибка. " + ex.Message.ToString());
+                SetIndicator("Ошибка. " + ex.Message);
                 CloseConnection();
                 DeleteBase();
             }
@@ -269,15 +268,15 @@ namespace VelreTec
         {
             bool Result = false;
 
-            if (trd2.ThreadState == ThreadState.Running)
+            if (FinalLoadDataThread.ThreadState == ThreadState.Running)
             {
-                trd2.Abort();
+                FinalLoadDataThread.Abort();
                 Result = true;
             }
 
-            if (trd.ThreadState == ThreadState.Running)
+            if (LoadDataThread.ThreadState == ThreadState.Running)
             {
-                trd.Abort();
+                LoadDataThread.Abort();
                 Result = true;
             }
 
@@ -315,8 +314,8 @@ namespace VelreTec
 
         private void FinalLoadData()
         {
-            trd.Start();
-            trd.Join();
+            LoadDataThread.Start();
+            LoadDataThread.Join();
 
             Progress.Dispatcher.BeginInvoke(new Action(delegate
             {
@@ -332,7 +331,7 @@ namespace VelreTec
         private void Start_Click(object sender, RoutedEventArgs e)
         {
             Start.Visibility = System.Windows.Visibility.Hidden;
-            trd2.Start();
+            FinalLoadDataThread.Start();
         }
 
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
