@@ -196,10 +196,10 @@ namespace VelreTec
                         cmd.Parameters.Add(new SQLiteParameter(System.Data.DbType.String) { Value = Properties.Resources.Language });
                         VersesTable.Columns.Add("col0");
 
-                        DataGridTextColumn DataGridColumn = new DataGridTextColumn() { Header = "№", Binding = new Binding($"[{"col0"}]"), Width = new DataGridLength(1, DataGridLengthUnitType.SizeToCells) };
-                        VersesGridView.Columns.Add(DataGridColumn);
+                        DataGridTextColumn GridColumn = new DataGridTextColumn() { Header = "№", Binding = new Binding("[col0]"), Width = new DataGridLength(1, DataGridLengthUnitType.SizeToCells) };
+                        VersesGridView.Columns.Add(GridColumn);
 
-                        bool isnumber;
+                        bool isVisible;
                         string[] langs;
                         if (Properties.Settings.Default.VisibleLang != "")
                         {
@@ -222,23 +222,23 @@ namespace VelreTec
                             lang.Name = dr["languagetitle"].ToString();
                             if (langs != null && langs.Count() > 0)
                             {
-                                isnumber = false;
+                                isVisible = false;
                                 foreach (string lg in langs)
                                 {
                                     try
                                     {
                                         if (Convert.ToInt32(lg) == lang.ID)
                                         {
-                                            isnumber = true;
+                                            isVisible = true;
                                         }
                                     }
                                     catch (Exception)
                                     {
-                                        isnumber = false;
+                                        isVisible = false;
                                     }
                                 }
 
-                                if (isnumber)
+                                if (isVisible)
                                 {
                                     lang.Visible = true;
                                 }
@@ -257,9 +257,9 @@ namespace VelreTec
                             VersesTable.Columns.Add("col" + lang.ID);
                             Style TextBlockStyle = new Style();
                             TextBlockStyle.Setters.Add(new Setter(TextBlock.TextWrappingProperty, TextWrapping.Wrap));
-                            DataGridColumn = new DataGridTextColumn() { Header = $"{lang.Name}", Binding =new Binding($"[{"col" + lang.ID}]"), Width = new DataGridLength(50, DataGridLengthUnitType.Star), Visibility = (lang.Visible ? Visibility.Visible : Visibility.Hidden) };
-                            DataGridColumn.ElementStyle = TextBlockStyle;
-                            VersesGridView.Columns.Add(DataGridColumn);
+                            GridColumn = new DataGridTextColumn() { Header = lang.Name, Binding = new Binding($"[col{lang.ID}]"), Width = new DataGridLength(50, DataGridLengthUnitType.Star), Visibility = (lang.Visible ? Visibility.Visible : Visibility.Hidden) };
+                            GridColumn.ElementStyle = TextBlockStyle;
+                            VersesGridView.Columns.Add(GridColumn);
                         }
                     }
                     connection.Close();
@@ -276,7 +276,7 @@ namespace VelreTec
         void CatchBaseException()
         {
             connection.Close();
-            var _ = MessageBox.Show("База повреждена", "База повреждена", MessageBoxButton.OK, MessageBoxImage.Error);
+            MessageBox.Show("База повреждена", "База повреждена", MessageBoxButton.OK, MessageBoxImage.Error);
             Close();
         }
 
@@ -333,7 +333,7 @@ namespace VelreTec
                         connection.Open();
                         using (var cmd = connection.CreateCommand())
                         {
-                            cmd.CommandText = $"SELECT [language],[verse],[text] FROM [verses] WHERE book=? AND chapter=? ORDER BY [verse];";
+                            cmd.CommandText = "SELECT [language],[verse],[text] FROM [verses] WHERE book=? AND chapter=? ORDER BY [verse];";
 
                             cmd.Parameters.Add(new SQLiteParameter(System.Data.DbType.Int32) { Value = CurrentBook });
 
@@ -435,7 +435,7 @@ namespace VelreTec
             {
                 int Column = cellinfo.Column.DisplayIndex;
                 FrameworkElement cellContent = cellinfo.Column.GetCellContent(cellinfo.Item);
-                if (cellContent is System.Windows.Controls.TextBlock)
+                if (cellContent is TextBlock)
                 {
                     answer += System.Environment.NewLine;
                     if (Column > 0)
@@ -447,7 +447,7 @@ namespace VelreTec
                         answer += "●";
                         answer += Properties.Resources.verse + " ";
                     }
-                    answer += (cellContent as System.Windows.Controls.TextBlock).Text;
+                    answer += (cellContent as TextBlock).Text;
                     if (Column > 0)
                     {
                         answer += " (" + Languages[Column - 1].Name + ")";
