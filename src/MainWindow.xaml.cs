@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
 using System.Data.SQLite;
 using System.Linq;
-using System.Security.Principal;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using System.Windows.Documents;
 using System.Windows.Input;
 using System.Data;
 using System.Text.RegularExpressions;

@@ -1,11 +1,3 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Threading;
-using System.Windows.Media;
-using System.Windows.Controls.Primitives;
-using Microsoft.Win32;
-using System.Windows.Markup;
-
 namespace VelreTec
 {
     public class Book
